@@ -171,8 +171,8 @@ namespace Welvevio.Church_Hymn_Tracker
 				// hymnsODDA_RowUpdated, not the dataset's temporary value.
 				vHymnsRow.HymnID = newHymn.HymnID;		
 				vHymnsRow.Title = newHymn.Title;
-				vHymnsRow.Topic = newHymn.TopicsRow.Name;
-				vHymnsRow.Hymnal = newHymn.HymnalsRow.Name;
+				if (newHymn.TopicsRow != null) vHymnsRow.Topic = newHymn.TopicsRow.Name;
+				if (newHymn.HymnalsRow != null) vHymnsRow.Hymnal = newHymn.HymnalsRow.Name;
 				this.viewDataset.Hymns.AddHymnsRow(vHymnsRow);
 				// Update hybrid to synchronize it with other datasets
 				this.viewDataset.AcceptChanges();
@@ -211,9 +211,9 @@ namespace Welvevio.Church_Hymn_Tracker
 						this.hymnsODDA.Update(this.mainDataset);
 
 						// update current row of hybrid
-						hymnsRow.Hymnal = selectedHymn.HymnalsRow.Name;
+						if (selectedHymn.HymnalsRow != null) hymnsRow.Hymnal = selectedHymn.HymnalsRow.Name;
 						hymnsRow.Title = selectedHymn.Title;
-						hymnsRow.Topic = selectedHymn.TopicsRow.Name;
+						if (selectedHymn.TopicsRow != null) hymnsRow.Topic = selectedHymn.TopicsRow.Name;
 						hymnsRow.HymnID = selectedHymn.HymnID;
 
 						// Update hybrid to synchronize it with other datasets

@@ -842,12 +842,11 @@ namespace Welvevio.Church_Hymn_Tracker {
 				if (row.RowState == DataRowState.Unchanged) {
 					row.BeginEdit();
 				}
-				// The casts assume each combo box has a selection; an empty lookup table leaves
-				// SelectedValue null and the unboxing throws.
-				row.HymnalID		= (int)this.hymnalsComboBox.SelectedValue;
-				row.TopicID			= (int)this.themeComboBox.SelectedValue;
-				row.CategoryID		= (int)this.categoryComboBox.SelectedValue;
-				row.BobID			= (int)this.bookComboBox.SelectedValue;
+				// An empty lookup table leaves SelectedValue null; that key is then left as it is.
+				if (this.hymnalsComboBox.SelectedValue != null) row.HymnalID = (int)this.hymnalsComboBox.SelectedValue;
+				if (this.themeComboBox.SelectedValue != null) row.TopicID = (int)this.themeComboBox.SelectedValue;
+				if (this.categoryComboBox.SelectedValue != null) row.CategoryID = (int)this.categoryComboBox.SelectedValue;
+				if (this.bookComboBox.SelectedValue != null) row.BobID = (int)this.bookComboBox.SelectedValue;
 				row.Title			= this.titleTextBox.Text;
 				row.FirstLine		= this.firstLineTextBox.Text;
 				row.AuthorText		= this.aTextTextBox.Text;

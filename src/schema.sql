@@ -1,0 +1,30 @@
+-- The database of the program, churchhymntracker.mdb: the six tables that the data adapters read and write.
+CREATE TABLE Hymnals (HymnalID INTEGER PRIMARY KEY AUTOINCREMENT, Name VARCHAR(50));
+CREATE TABLE Topics (TopicID INTEGER PRIMARY KEY AUTOINCREMENT, Name VARCHAR(50));
+CREATE TABLE Categories (CategoryID INTEGER PRIMARY KEY AUTOINCREMENT, Name VARCHAR(50));
+CREATE TABLE BooksOfBible (BobID INTEGER PRIMARY KEY AUTOINCREMENT, Name VARCHAR(50));
+CREATE TABLE Hymns (
+	HymnID INTEGER PRIMARY KEY AUTOINCREMENT,
+	Title VARCHAR(100),
+	HymnalID INTEGER REFERENCES Hymnals (HymnalID),
+	BobID INTEGER REFERENCES BooksOfBible (BobID),
+	Chapter VARCHAR(50),
+	TopicID INTEGER REFERENCES Topics (TopicID),
+	CategoryID INTEGER REFERENCES Categories (CategoryID),
+	FirstLine VARCHAR(100),
+	AuthorText VARCHAR(100),
+	AuthorMusic VARCHAR(100),
+	Copyright VARCHAR(100),
+	Metrical VARCHAR(50),
+	RoyaltiesReq BIT,
+	ScriptureRead BIT,
+	Lyrics TEXT
+);
+CREATE TABLE Usages (
+	UsageID INTEGER PRIMARY KEY AUTOINCREMENT,
+	HymnID INTEGER REFERENCES Hymns (HymnID),
+	UDate DATETIME,
+	UTime DATETIME,
+	TypeOfService VARCHAR(50),
+	Comment VARCHAR(255)
+);
