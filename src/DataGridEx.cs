@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -20,5 +21,40 @@ namespace Welvevio.Church_Hymn_Tracker
 		public Color ProgressPercentageColor { get; set; }
 		public bool ProgressShowPercentage { get; set; }
 		public EProgressDataGridStyle ProgressStyle { get; set; }
+
+		/// <summary>
+		/// Works around two faults of Mono's read-only DataGrid. Moving to the first row added to an
+		/// empty list, it throws before it has counted that row and never moves again: a handler that
+		/// runs before its own binds it anew first. And it does not repaint a changed value: any change
+		/// of the list repaints it.
+		/// </summary>
+		protected override void OnBindingContextChanged(EventArgs e)
+		{
+			if (this.ReadOnly && this.BindingContext != null && this.DataSource != null)
+			{
+				CurrencyManager cm = (CurrencyManager) this.BindingContext[this.DataSource, this.DataMember];
+				cm.PositionChanged -= new EventHandler(this.ListManager_PositionChanged);
+				cm.PositionChanged += new EventHandler(this.ListManager_PositionChanged);
+				((IBindingList) cm.List).ListChanged -= new ListChangedEventHandler(this.List_ListChanged);
+				((IBindingList) cm.List).ListChanged += new ListChangedEventHandler(this.List_ListChanged);
+			}
+			base.OnBindingContextChanged(e);
+		}
+
+		private void ListManager_PositionChanged(object sender, EventArgs e)
+		{
+			if (((CurrencyManager) sender).Count == 1)
+			{
+				object dataSource = this.DataSource;
+				string dataMember = this.DataMember;
+				this.SetDataBinding(null, string.Empty);
+				this.SetDataBinding(dataSource, dataMember);
+			}
+		}
+
+		private void List_ListChanged(object sender, ListChangedEventArgs e)
+		{
+			this.Invalidate();
+		}
 	}
 }

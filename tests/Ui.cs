@@ -114,22 +114,29 @@ namespace Welvevio.Church_Hymn_Tracker.Tests
 		{
 			List<string> shown = new List<string>();
 			Form last = null;
+			Exception error = null;
 			Timer timer = new Timer();
 			timer.Interval = 100;
 			timer.Tick += delegate
 			{
 				Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
-				if (top == null || top == last || shown.Count >= answers.Length) return;
+				if (top == null || top == last) return;
 				last = top;
 				FieldInfo message = top.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
 				shown.Add(message != null ? (string) message.GetValue(top) : top.Text);
-				Action<Form> answer = answers[shown.Count - 1];
-				top.BeginInvoke((MethodInvoker) delegate { answer(top); });
+				// A dialog beyond the answers is closed, so that the test fails instead of hanging.
+				Action<Form> answer = shown.Count <= answers.Length ? answers[shown.Count - 1] : f => f.Close();
+				top.BeginInvoke((MethodInvoker) delegate
+				{
+					try { answer(top); }
+					catch (Exception ex) { error = error ?? ex; top.Close(); }
+				});
 			};
 			timer.Start();
 			try { action(); }
 			finally { timer.Dispose(); }
 			Application.DoEvents();
+			if (error != null) throw new InvalidOperationException("An answer failed: " + error.Message, error);
 			Assert.Equal(answers.Length, shown.Count);
 			return shown;
 		}
