@@ -1,10 +1,11 @@
 using System;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace Welvevio.Church_Hymn_Tracker
 {
 	/// <summary>
-	/// Shows the program's name and version.
+	/// Shows the program's name and version, read from its own assembly.
 	/// </summary>
 	public class AboutForm : System.Windows.Forms.Form
 	{
@@ -15,8 +16,9 @@ namespace Welvevio.Church_Hymn_Tracker
 		public AboutForm()
 		{
 			InitializeComponent();
-			this.nameLabel.Text = Application.ProductName;
-			this.versionLabel.Text = "Version " + Application.ProductVersion;
+			Assembly program = typeof(AboutForm).Assembly;
+			this.nameLabel.Text = ((AssemblyProductAttribute) Attribute.GetCustomAttribute(program, typeof(AssemblyProductAttribute))).Product;
+			this.versionLabel.Text = "Version " + program.GetName().Version;
 		}
 
 		#region Windows Form Designer generated code
@@ -45,6 +47,8 @@ namespace Welvevio.Church_Hymn_Tracker
 			// okButton
 			// 
 			this.okButton.DialogResult = System.Windows.Forms.DialogResult.OK;
+			this.okButton.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
+			this.okButton.Font = new System.Drawing.Font("Tahoma", 8.25F);
 			this.okButton.Location = new System.Drawing.Point(240, 88);
 			this.okButton.Name = "okButton";
 			this.okButton.Size = new System.Drawing.Size(80, 24);
