@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace Welvevio.Church_Hymn_Tracker
@@ -26,8 +27,32 @@ namespace Welvevio.Church_Hymn_Tracker
 				Application.ProductName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
 			{
 				e.Cancel = true;
+				// A modal dialog whose result stays set would be closed again at once.
+				this.DialogResult = DialogResult.None;
 			}
 			base.OnClosing(e);
+		}
+
+		/// <summary>
+		/// The art is missing, so an image list that the designer code fills from the resources stays
+		/// empty, and Mono's buttons throw on an image index into an empty list: such a list gets a
+		/// blank placeholder image.
+		/// </summary>
+		protected override void OnLoad(EventArgs e)
+		{
+			this.AddPlaceholderImages(this.Controls);
+			base.OnLoad(e);
+		}
+
+		private void AddPlaceholderImages(Control.ControlCollection controls)
+		{
+			foreach (Control control in controls)
+			{
+				ButtonBase button = control as ButtonBase;
+				if (button != null && button.ImageList != null && button.ImageList.Images.Count == 0)
+					button.ImageList.Images.Add(new Bitmap(button.ImageList.ImageSize.Width, button.ImageList.ImageSize.Height));
+				this.AddPlaceholderImages(control.Controls);
+			}
 		}
 	}
 }

@@ -115,12 +115,14 @@ namespace Welvevio.Church_Hymn_Tracker.Tests
 			List<string> shown = new List<string>();
 			Form last = null;
 			Exception error = null;
+			HashSet<Form> busy = new HashSet<Form>();
 			Timer timer = new Timer();
 			timer.Interval = 100;
 			timer.Tick += delegate
 			{
 				Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
-				if (top == null || top == last) return;
+				// A dialog whose answer is still running is waiting on a dialog of its own.
+				if (top == null || top == last || busy.Contains(top)) return;
 				last = top;
 				FieldInfo message = top.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
 				shown.Add(message != null ? (string) message.GetValue(top) : top.Text);
@@ -128,8 +130,10 @@ namespace Welvevio.Church_Hymn_Tracker.Tests
 				Action<Form> answer = shown.Count <= answers.Length ? answers[shown.Count - 1] : f => f.Close();
 				top.BeginInvoke((MethodInvoker) delegate
 				{
+					busy.Add(top);
 					try { answer(top); }
 					catch (Exception ex) { error = error ?? ex; top.Close(); }
+					finally { busy.Remove(top); }
 				});
 			};
 			timer.Start();
