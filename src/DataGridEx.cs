@@ -41,6 +41,24 @@ namespace Welvevio.Church_Hymn_Tracker
 			base.OnBindingContextChanged(e);
 		}
 
+		/// <summary>
+		/// Mono's grid deletes the selected rows itself on the Delete key, even from a list that
+		/// forbids it; the key goes to the KeyDown handlers instead, which do that job.
+		/// </summary>
+		protected override bool ProcessDialogKey(Keys keyData)
+		{
+			CurrencyManager cm = (CurrencyManager) this.BindingContext[this.DataSource, this.DataMember];
+			for (int i = 0; keyData == Keys.Delete && i < cm.Count; i++)
+			{
+				if (this.IsSelected(i))
+				{
+					this.OnKeyDown(new KeyEventArgs(keyData));
+					return true;
+				}
+			}
+			return base.ProcessDialogKey(keyData);
+		}
+
 		private void ListManager_PositionChanged(object sender, EventArgs e)
 		{
 			if (((CurrencyManager) sender).Count == 1)

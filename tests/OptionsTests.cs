@@ -77,7 +77,7 @@ namespace Welvevio.Church_Hymn_Tracker.Tests
 				DataGrid grid = Ui.Get<DataGrid>(options, "dataGridEx");
 				grid.Select(0);
 				grid.Select(1);
-				Ui.Raise(grid, "OnKeyDown", new KeyEventArgs(Keys.Delete));
+				Ui.Raise(grid, "ProcessDialogKey", Keys.Delete);
 				Assert.Equal(2, Rows(options).Count);
 				Ui.Click(options, "deleteRowsButton");
 				Ui.Press("OK")(options);

@@ -82,10 +82,10 @@ namespace Welvevio.Church_Hymn_Tracker.Tests
 			Get<Control>(owner, textBox).Text = text;
 		}
 
-		/// <summary>Raises a control's event as Windows would, through its protected On... method.</summary>
-		public static void Raise(Control control, string method, EventArgs e)
+		/// <summary>Calls a control's protected method as Windows would, e.g. OnDoubleClick.</summary>
+		public static object Raise(Control control, string method, object argument)
 		{
-			control.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { e });
+			return control.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { argument });
 		}
 
 		/// <summary>An answer that presses the dialog's button with this text.</summary>
