@@ -47,13 +47,16 @@ namespace Welvevio.Church_Hymn_Tracker
 		/// </summary>
 		protected override bool ProcessDialogKey(Keys keyData)
 		{
-			CurrencyManager cm = (CurrencyManager) this.BindingContext[this.DataSource, this.DataMember];
-			for (int i = 0; keyData == Keys.Delete && i < cm.Count; i++)
+			if (keyData == Keys.Delete)
 			{
-				if (this.IsSelected(i))
+				CurrencyManager cm = (CurrencyManager) this.BindingContext[this.DataSource, this.DataMember];
+				for (int i = 0; i < cm.Count; i++)
 				{
-					this.OnKeyDown(new KeyEventArgs(keyData));
-					return true;
+					if (this.IsSelected(i))
+					{
+						this.OnKeyDown(new KeyEventArgs(keyData));
+						return true;
+					}
 				}
 			}
 			return base.ProcessDialogKey(keyData);
