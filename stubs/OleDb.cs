@@ -53,14 +53,12 @@ namespace System.Data.OleDb
 
 	public class OleDbParameter
 	{
-		public string ParameterName;
 		public string SourceColumn;
 		public DataRowVersion SourceVersion = DataRowVersion.Current;
 		public object Value;
 
 		public OleDbParameter(string name, OleDbType type, int size, string sourceColumn)
 		{
-			ParameterName = name;
 			SourceColumn = sourceColumn;
 		}
 

@@ -36,16 +36,11 @@ namespace Welvevio.Church_Hymn_Tracker.Tests
 		{
 			File.Delete(Database);
 			File.Delete(LogFile);
-			Execute(File.ReadAllText(Path.Combine(Dir, "schema.sql")) + seed);
+			Query<object>(File.ReadAllText(Path.Combine(Dir, "schema.sql")) + seed);
 			MainForm form = new MainForm();
 			form.Show();
 			Application.DoEvents();
 			return form;
-		}
-
-		public static void Execute(string sql)
-		{
-			Query<object>(sql);
 		}
 
 		public static T Query<T>(string sql)
