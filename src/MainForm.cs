@@ -4,6 +4,7 @@ using System.Collections;
 using System.Windows.Forms;
 using System.Data;
 using System.Data.OleDb;
+using System.Globalization;
 
 namespace Welvevio.Church_Hymn_Tracker
 {
@@ -498,8 +499,8 @@ namespace Welvevio.Church_Hymn_Tracker
 
 					usagesRows = (MainDataset.UsagesRow[]) this.mainDataset.Usages.Select(
 						string.Format("UDate >= #{0}# AND UDate <= #{1}#", 
-						this.s1Date1DateTimePicker.Value.ToShortDateString(),
-						this.s1Date2DateTimePicker.Value.ToShortDateString() ));
+						this.s1Date1DateTimePicker.Value.ToString("d", CultureInfo.InvariantCulture),
+						this.s1Date2DateTimePicker.Value.ToString("d", CultureInfo.InvariantCulture) ));
 			
 					foreach (MainDataset.UsagesRow uR in usagesRows)
 						viewDataset.Hymns.FindByHymnID(uR.HymnID).Usages += 1;
@@ -525,7 +526,7 @@ namespace Welvevio.Church_Hymn_Tracker
 				case 2 : // hymns on date
 					this.hvDataView.RowFilter = "Usages <> 0";
 					usagesRows = (MainDataset.UsagesRow[]) this.mainDataset.Usages.Select(
-						string.Format("UDate = #{0}#", this.s1Date1DateTimePicker.Value.ToShortDateString() ));
+						string.Format("UDate = #{0}#", this.s1Date1DateTimePicker.Value.ToString("d", CultureInfo.InvariantCulture) ));
 			
 					// The on-date report needs the count column visible to show how often each
 					// hymn was sung that day.

@@ -388,11 +388,13 @@ namespace Welvevio.Church_Hymn_Tracker
 			// designer bound.
 			dataGridEx.DataSource = mainDataset;
 
-			// Deleting Hymnals rows directly through the grid is blocked on this view, so those
-			// deletes go through DeleteRows and its in-use check.
+			// Deleting rows directly through the grid is blocked on the view of each of the four
+			// lists, so those deletes go through DeleteRows and its in-use check.
 			hymalsCurrManager = (CurrencyManager)this.BindingContext[mainDataset, mainDataset.Hymnals.TableName];
 			DataView dv = (DataView)hymalsCurrManager.List;
 			dv.AllowDelete = false;
+			foreach(DataTable table in new DataTable[] { mainDataset.Topics, mainDataset.Categories, mainDataset.BooksOfBible })
+				((DataView)((CurrencyManager)this.BindingContext[mainDataset, table.TableName]).List).AllowDelete = false;
 
 			// Setting the index raises SelectedIndexChanged, which binds the grid to the first
 			// list.

@@ -126,6 +126,21 @@ namespace Welvevio.Church_Hymn_Tracker.Tests
 		}
 
 		[Fact]
+		public void ViewEditOfAHymnWithNoHymnalOrTopicSavesIt()
+		{
+			form = Ui.Start("INSERT INTO Hymns (Title) VALUES ('Lonely Hymn');");
+
+			Ui.WithDialogs(() => Ui.Click(form, "viewEditButton"), dialog =>
+			{
+				Ui.Type(dialog, "titleTextBox", "Lonely Hymn 2");
+				Ui.Press("OK")(dialog);
+			});
+
+			Assert.Equal(1, Ui.Query<long>("SELECT COUNT(*) FROM Hymns WHERE Title = 'Lonely Hymn 2' AND HymnalID IS NULL AND TopicID IS NULL"));
+			Assert.True(Listed("Lonely Hymn 2").IsNull("Topic"));
+		}
+
+		[Fact]
 		public void DoubleClickOpensTheHymnOnlyOnARowHeader()
 		{
 			form = Ui.Start(Ui.Seed);

@@ -74,6 +74,12 @@ namespace Welvevio.Church_Hymn_Tracker.Tests
 		{
 			var shown = Ui.WithDialogs(() => Ui.Click(form, "optionsButton"), options =>
 			{
+				// No list lets the grid remove rows itself, past the in-use check.
+				for (int list = 3; list >= 0; list--)
+				{
+					Show(options, list);
+					Assert.False(((System.ComponentModel.IBindingList) Rows(options).List).AllowRemove);
+				}
 				DataGrid grid = Ui.Get<DataGrid>(options, "dataGridEx");
 				grid.Select(0);
 				grid.Select(1);

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -38,6 +39,15 @@ namespace Welvevio.Church_Hymn_Tracker.Tests
 			Ui.Click(form, "showStatisticsButton");
 		}
 
+		/// <summary>Shows the report as a user of a day-first culture (en-GB) would.</summary>
+		void ReportDayFirst(int report, DateTime from, DateTime to)
+		{
+			CultureInfo culture = CultureInfo.CurrentCulture;
+			CultureInfo.CurrentCulture = new CultureInfo("en-GB");
+			try { Report(report, from, to); }
+			finally { CultureInfo.CurrentCulture = culture; }
+		}
+
 		[Fact]
 		public void SearchByTitleOrTopicWithTheUsersWildcards()
 		{
@@ -64,6 +74,8 @@ namespace Welvevio.Church_Hymn_Tracker.Tests
 			Report(0, new DateTime(2026, 11, 15), new DateTime(2026, 12, 31));
 
 			Assert.Equal(new[] { "Amazing Grace 1" }, Listed());
+			ReportDayFirst(0, new DateTime(2026, 11, 15), new DateTime(2026, 12, 31));
+			Assert.Equal(new[] { "Amazing Grace 1" }, Listed());
 		}
 
 		[Fact]
@@ -83,6 +95,8 @@ namespace Welvevio.Church_Hymn_Tracker.Tests
 			Ui.Click(form, "statisticsButton");
 			Report(2, new DateTime(2026, 11, 1), DateTime.Today);
 
+			Assert.Equal(new[] { "Amazing Grace 1", "Holy, Holy, Holy 1" }, Listed());
+			ReportDayFirst(2, new DateTime(2026, 11, 1), DateTime.Today);
 			Assert.Equal(new[] { "Amazing Grace 1", "Holy, Holy, Holy 1" }, Listed());
 			Assert.Contains(Ui.Get<DataGridColumnStyle>(form, "usageDataGridTextBoxColumn"),
 				Ui.Get<DataGridTableStyle>(form, "mainDataGridTableStyle").GridColumnStyles.Cast<DataGridColumnStyle>());
