@@ -430,18 +430,28 @@ namespace Welvevio.Church_Hymn_Tracker
 
 			if (this.filterTextBox.Text.Length > 0)
 			{
-				switch (this.lookForComboBox.SelectedIndex)
+				try
 				{
-					case 0 :
-						// Doubling single quotes keeps the user's text one string literal inside
-						// the filter: O'Lord becomes 'O''Lord'. No wildcards are added, so a
-						// partial match needs the user to type them.
-						hvDataView.RowFilter = "Title LIKE '" + this.filterTextBox.Text.Replace("'", "''") + "'";
-						break;
+					switch (this.lookForComboBox.SelectedIndex)
+					{
+						case 0 :
+							// Doubling single quotes keeps the user's text one string literal inside
+							// the filter: O'Lord becomes 'O''Lord'. No wildcards are added, so a
+							// partial match needs the user to type them.
+							hvDataView.RowFilter = "Title LIKE '" + this.filterTextBox.Text.Replace("'", "''") + "'";
+							break;
 
-					case 1 : 
-						hvDataView.RowFilter = "Topic LIKE '" + this.filterTextBox.Text.Replace("'", "''") + "'";
-						break;
+						case 1 : 
+							hvDataView.RowFilter = "Topic LIKE '" + this.filterTextBox.Text.Replace("'", "''") + "'";
+							break;
+					}
+				}
+				// A wildcard that the filter cannot read, such as one inside the text (Am*ce),
+				// is reported and all hymns are listed again.
+				catch (EvaluateException ex)
+				{
+					hvDataView.RowFilter = "";
+					MessageBox.Show(ex.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				}
 			}
 				

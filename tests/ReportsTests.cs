@@ -58,6 +58,9 @@ namespace Welvevio.Church_Hymn_Tracker.Tests
 			Assert.Equal(new[] { "Amazing Grace 2" }, Listed());
 			Search(0, "O'Lord");
 			Assert.Empty(Listed());
+			var shown = Ui.WithDialogs(() => Search(0, "Am*ce"), Ui.Press("OK"));
+			Assert.Contains("Am*ce", shown[0]);
+			Assert.Equal(2, Listed().Length);
 			Ui.Click(form, "clearButton");
 			Assert.Equal(2, Listed().Length);
 
