@@ -77,7 +77,7 @@ namespace Welvevio.Church_Hymn_Tracker
 		}
 		#endregion
 
-		#region Learning Hymns
+		#region Hymns
 		/// <summary>
 		/// Rebuilds the display-only hymns table from mainDataset; it is never written to the
 		/// database.
