@@ -380,7 +380,7 @@ namespace Welvevio.Church_Hymn_Tracker
 			}
 		}
 
-		CurrencyManager hymalsCurrManager;
+		CurrencyManager hymnalsCurrManager;
 
 		private void OptionsForm_Load(object sender, System.EventArgs e)
 		{
@@ -390,8 +390,8 @@ namespace Welvevio.Church_Hymn_Tracker
 
 			// Deleting rows directly through the grid is blocked on the view of each of the four
 			// lists, so those deletes go through DeleteRows and its in-use check.
-			hymalsCurrManager = (CurrencyManager)this.BindingContext[mainDataset, mainDataset.Hymnals.TableName];
-			DataView dv = (DataView)hymalsCurrManager.List;
+			hymnalsCurrManager = (CurrencyManager)this.BindingContext[mainDataset, mainDataset.Hymnals.TableName];
+			DataView dv = (DataView)hymnalsCurrManager.List;
 			dv.AllowDelete = false;
 			foreach(DataTable table in new DataTable[] { mainDataset.Topics, mainDataset.Categories, mainDataset.BooksOfBible })
 				((DataView)((CurrencyManager)this.BindingContext[mainDataset, table.TableName]).List).AllowDelete = false;
@@ -570,9 +570,9 @@ namespace Welvevio.Church_Hymn_Tracker
 							if(hymnalVal.Length > 0)
 								hRow.HymnalID = GetHymnalID(hymnalVal);
 
-							string boblVal = line.Substring(150, 50).Trim();
-							if(boblVal.Length > 0)
-								hRow.BobID = GetBobID(boblVal);
+							string bobVal = line.Substring(150, 50).Trim();
+							if(bobVal.Length > 0)
+								hRow.BobID = GetBobID(bobVal);
 
 							hRow.Chapter = line.Substring(200, 50).Trim();
 
