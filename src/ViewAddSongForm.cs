@@ -10,7 +10,7 @@ namespace Welvevio.Church_Hymn_Tracker {
 	/// </summary>
 	public class ViewAddSongForm : BaseForm {
 		private System.Windows.Forms.Panel bottomPanel;
-		private System.Windows.Forms.Panel fistPanel;
+		private System.Windows.Forms.Panel firstPanel;
 		internal System.Windows.Forms.Label label1;
 		private System.Windows.Forms.Label label2;
 		private System.Windows.Forms.Label label3;
@@ -40,7 +40,7 @@ namespace Welvevio.Church_Hymn_Tracker {
 		private System.Windows.Forms.ComboBox hymnalsComboBox;
 		internal System.Windows.Forms.Button hymnalAddButton;
 		private System.Windows.Forms.ComboBox themeComboBox;
-		internal System.Windows.Forms.Button hymnaRemoveButton;
+		internal System.Windows.Forms.Button hymnalRemoveButton;
 		internal System.Windows.Forms.Button categoryRemoveButton;
 		internal System.Windows.Forms.Button categoryAddButton;
 		private System.Windows.Forms.ComboBox categoryComboBox;
@@ -97,7 +97,7 @@ namespace Welvevio.Church_Hymn_Tracker {
 			System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(ViewAddSongForm));
 			this.bottomPanel = new System.Windows.Forms.Panel();
 			this.okButton = new System.Windows.Forms.Button();
-			this.fistPanel = new System.Windows.Forms.Panel();
+			this.firstPanel = new System.Windows.Forms.Panel();
 			this.logoPictureBox = new System.Windows.Forms.PictureBox();
 			this.gradientPanel = new System.Windows.Forms.Panel();
 			this.label12 = new System.Windows.Forms.Label();
@@ -111,7 +111,7 @@ namespace Welvevio.Church_Hymn_Tracker {
 			this.categoryComboBox = new System.Windows.Forms.ComboBox();
 			this.mainDataset = new Welvevio.Church_Hymn_Tracker.MainDataset();
 			this.label14 = new System.Windows.Forms.Label();
-			this.hymnaRemoveButton = new System.Windows.Forms.Button();
+			this.hymnalRemoveButton = new System.Windows.Forms.Button();
 			this.hymnalAddButton = new System.Windows.Forms.Button();
 			this.themeRemoveButton = new System.Windows.Forms.Button();
 			this.themeAddButton = new System.Windows.Forms.Button();
@@ -146,7 +146,7 @@ namespace Welvevio.Church_Hymn_Tracker {
 			this.lyricsRichTextBox = new System.Windows.Forms.RichTextBox();
 			this.label13 = new System.Windows.Forms.Label();
 			this.bottomPanel.SuspendLayout();
-			this.fistPanel.SuspendLayout();
+			this.firstPanel.SuspendLayout();
 			this.gradientPanel.SuspendLayout();
 			this.tabControl1.SuspendLayout();
 			this.generalTabPage.SuspendLayout();
@@ -184,16 +184,16 @@ namespace Welvevio.Church_Hymn_Tracker {
 			this.okButton.TextAlign = System.Drawing.ContentAlignment.BottomLeft;
 			this.okButton.Click += new System.EventHandler(this.okButton_Click);
 			// 
-			// fistPanel
+			// firstPanel
 			// 
-			this.fistPanel.Controls.Add(this.logoPictureBox);
-			this.fistPanel.Controls.Add(this.gradientPanel);
-			this.fistPanel.Controls.Add(this.tabControl1);
-			this.fistPanel.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.fistPanel.Location = new System.Drawing.Point(0, 0);
-			this.fistPanel.Name = "fistPanel";
-			this.fistPanel.Size = new System.Drawing.Size(584, 406);
-			this.fistPanel.TabIndex = 1;
+			this.firstPanel.Controls.Add(this.logoPictureBox);
+			this.firstPanel.Controls.Add(this.gradientPanel);
+			this.firstPanel.Controls.Add(this.tabControl1);
+			this.firstPanel.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.firstPanel.Location = new System.Drawing.Point(0, 0);
+			this.firstPanel.Name = "firstPanel";
+			this.firstPanel.Size = new System.Drawing.Size(584, 406);
+			this.firstPanel.TabIndex = 1;
 			// 
 			// logoPictureBox
 			// 
@@ -265,7 +265,7 @@ namespace Welvevio.Church_Hymn_Tracker {
 			this.generalTabPage.Controls.Add(this.categoryAddButton);
 			this.generalTabPage.Controls.Add(this.categoryComboBox);
 			this.generalTabPage.Controls.Add(this.label14);
-			this.generalTabPage.Controls.Add(this.hymnaRemoveButton);
+			this.generalTabPage.Controls.Add(this.hymnalRemoveButton);
 			this.generalTabPage.Controls.Add(this.hymnalAddButton);
 			this.generalTabPage.Controls.Add(this.themeRemoveButton);
 			this.generalTabPage.Controls.Add(this.themeAddButton);
@@ -364,23 +364,23 @@ namespace Welvevio.Church_Hymn_Tracker {
 			this.label14.TabIndex = 8;
 			this.label14.Text = "&Category:";
 			// 
-			// hymnaRemoveButton
+			// hymnalRemoveButton
 			// 
-			this.hymnaRemoveButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-			this.hymnaRemoveButton.BackColor = System.Drawing.Color.Transparent;
-			this.hymnaRemoveButton.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("hymnaRemoveButton.BackgroundImage")));
-			this.hymnaRemoveButton.Cursor = System.Windows.Forms.Cursors.Hand;
-			this.hymnaRemoveButton.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
-			this.hymnaRemoveButton.Font = new System.Drawing.Font("Tahoma", 8.25F);
-			this.hymnaRemoveButton.Image = ((System.Drawing.Image)(resources.GetObject("hymnaRemoveButton.Image")));
-			this.hymnaRemoveButton.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
-			this.hymnaRemoveButton.Location = new System.Drawing.Point(456, 9);
-			this.hymnaRemoveButton.Name = "hymnaRemoveButton";
-			this.hymnaRemoveButton.Size = new System.Drawing.Size(24, 24);
-			this.hymnaRemoveButton.TabIndex = 17;
-			this.hymnaRemoveButton.TextAlign = System.Drawing.ContentAlignment.BottomLeft;
-			this.hymnaRemoveButton.Visible = false;
-			this.hymnaRemoveButton.Click += new System.EventHandler(this.hymnaRemoveButton_Click);
+			this.hymnalRemoveButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+			this.hymnalRemoveButton.BackColor = System.Drawing.Color.Transparent;
+			this.hymnalRemoveButton.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("hymnalRemoveButton.BackgroundImage")));
+			this.hymnalRemoveButton.Cursor = System.Windows.Forms.Cursors.Hand;
+			this.hymnalRemoveButton.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
+			this.hymnalRemoveButton.Font = new System.Drawing.Font("Tahoma", 8.25F);
+			this.hymnalRemoveButton.Image = ((System.Drawing.Image)(resources.GetObject("hymnalRemoveButton.Image")));
+			this.hymnalRemoveButton.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
+			this.hymnalRemoveButton.Location = new System.Drawing.Point(456, 9);
+			this.hymnalRemoveButton.Name = "hymnalRemoveButton";
+			this.hymnalRemoveButton.Size = new System.Drawing.Size(24, 24);
+			this.hymnalRemoveButton.TabIndex = 17;
+			this.hymnalRemoveButton.TextAlign = System.Drawing.ContentAlignment.BottomLeft;
+			this.hymnalRemoveButton.Visible = false;
+			this.hymnalRemoveButton.Click += new System.EventHandler(this.hymnalRemoveButton_Click);
 			// 
 			// hymnalAddButton
 			// 
@@ -752,7 +752,7 @@ namespace Welvevio.Church_Hymn_Tracker {
 			this.AutoScaleBaseSize = new System.Drawing.Size(7, 16);
 			this.BackColor = System.Drawing.Color.WhiteSmoke;
 			this.ClientSize = new System.Drawing.Size(584, 446);
-			this.Controls.Add(this.fistPanel);
+			this.Controls.Add(this.firstPanel);
 			this.Controls.Add(this.bottomPanel);
 			this.Font = new System.Drawing.Font("Trebuchet MS", 10F);
 			this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
@@ -762,7 +762,7 @@ namespace Welvevio.Church_Hymn_Tracker {
 			this.Text = "Hymn Details";
 			this.Load += new System.EventHandler(this.ViewAddSongForm_Load);
 			this.bottomPanel.ResumeLayout(false);
-			this.fistPanel.ResumeLayout(false);
+			this.firstPanel.ResumeLayout(false);
 			this.gradientPanel.ResumeLayout(false);
 			this.tabControl1.ResumeLayout(false);
 			this.generalTabPage.ResumeLayout(false);
@@ -872,7 +872,7 @@ namespace Welvevio.Church_Hymn_Tracker {
 		/// Deletes the selected hymnal from the data set; the row stays marked Deleted until
 		/// changes are accepted or saved.
 		/// </summary>
-		private void hymnaRemoveButton_Click(object sender, System.EventArgs e) {
+		private void hymnalRemoveButton_Click(object sender, System.EventArgs e) {
 			string tmp = this.hymnalsComboBox.Text;
 			this.hymnalsComboBox.Text = tmp;
 			if (this.hymnalsComboBox.SelectedValue != null) {
