@@ -37,13 +37,10 @@ namespace Welvevio.Church_Hymn_Tracker
 				this.usagesDataView = (DataView) this.usagesCurrManager.List;
 			
 
-				this.oleDbConnection.ConnectionString = string.Format(
-					"{0}",
-					string.Format
+				this.oleDbConnection.ConnectionString = string.Format
 					(
 						"Jet OLEDB:Global Partial Bulk Ops=2;Jet OLEDB:Registry Path=;Jet OLEDB:Database Locking Mode=1;Jet OLEDB:Database Password=;Data Source=\"{0}\\churchhymntracker.mdb\";Password=;Jet OLEDB:Engine Type=5;Jet OLEDB:Global Bulk Transactions=1;Provider=\"Microsoft.Jet.OLEDB.4.0\";Jet OLEDB:System database=;Jet OLEDB:SFP=False;Extended Properties=;Mode=Share Deny None;Jet OLEDB:New Database Password=;Jet OLEDB:Create System Database=False;Jet OLEDB:Don't Copy Locale on Compact=False;Jet OLEDB:Compact Without Replica Repair=False;User ID=Admin;Jet OLEDB:Encrypt Database=False",
-						Application.StartupPath)
-				) ;
+						Application.StartupPath);
 				
 				// One explicit Open keeps a single connection across all six fills; the finally
 				// block closes it even when a fill throws.
@@ -187,10 +184,8 @@ namespace Welvevio.Church_Hymn_Tracker
 			// Validate that something is in the population
 			if (this.hvCurrManager.Position > -1)
 			{
-				ViewDataset.HymnsRow   hymnsRow = null;
-
 				// as yields null for a row of another type, which the next check skips.
-				hymnsRow = ((DataRowView) this.hvCurrManager.Current).Row as ViewDataset.HymnsRow;
+				ViewDataset.HymnsRow hymnsRow = ((DataRowView) this.hvCurrManager.Current).Row as ViewDataset.HymnsRow;
 
 				if (hymnsRow != null)
 				{
@@ -426,8 +421,6 @@ namespace Welvevio.Church_Hymn_Tracker
 
 		private void startSearchButton_Click(object sender, System.EventArgs e)
 		{
-			DataView hvDataView = (DataView) this.hvCurrManager.List;
-
 			if (this.filterTextBox.Text.Length > 0)
 			{
 				try
@@ -438,11 +431,11 @@ namespace Welvevio.Church_Hymn_Tracker
 							// Doubling single quotes keeps the user's text one string literal inside
 							// the filter: O'Lord becomes 'O''Lord'. No wildcards are added, so a
 							// partial match needs the user to type them.
-							hvDataView.RowFilter = "Title LIKE '" + this.filterTextBox.Text.Replace("'", "''") + "'";
+							this.hvDataView.RowFilter = "Title LIKE '" + this.filterTextBox.Text.Replace("'", "''") + "'";
 							break;
 
 						case 1 : 
-							hvDataView.RowFilter = "Topic LIKE '" + this.filterTextBox.Text.Replace("'", "''") + "'";
+							this.hvDataView.RowFilter = "Topic LIKE '" + this.filterTextBox.Text.Replace("'", "''") + "'";
 							break;
 					}
 				}
@@ -450,13 +443,13 @@ namespace Welvevio.Church_Hymn_Tracker
 				// is reported and all hymns are listed again.
 				catch (EvaluateException ex)
 				{
-					hvDataView.RowFilter = "";
+					this.hvDataView.RowFilter = "";
 					MessageBox.Show(ex.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				}
 			}
 				
 			else
-				hvDataView.RowFilter = "";
+				this.hvDataView.RowFilter = "";
 		}
 
 
