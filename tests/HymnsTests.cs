@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Welvevio.Church_Hymn_Tracker.Tests
 {
-	/// <summary>Jobs 1 to 7: the main window, its hymns and their usages.</summary>
+	/// <summary>The main window, its hymns and their usages.</summary>
 	public class HymnsTests : IDisposable
 	{
 		MainForm form;

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Welvevio.Church_Hymn_Tracker.Tests
 {
-	/// <summary>Jobs 12 and 13: the options dialog's lookup lists and hymn import.</summary>
+	/// <summary>The options dialog's lookup lists and hymn import.</summary>
 	public class OptionsTests : IDisposable
 	{
 		MainForm form = Ui.Start(Ui.Seed);

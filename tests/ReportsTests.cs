@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Welvevio.Church_Hymn_Tracker.Tests
 {
-	/// <summary>Jobs 8 to 11 and 14: search, the three reports, About, Exit and the grid's width.</summary>
+	/// <summary>Search, the three reports, About, Exit and the grid's width.</summary>
 	public class ReportsTests : IDisposable
 	{
 		MainForm form = Ui.Start(Ui.Seed);
